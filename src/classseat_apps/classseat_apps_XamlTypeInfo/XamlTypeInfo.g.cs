@@ -35,6 +35,25 @@ namespace classseat_apps.classseat_apps_XamlTypeInfo
             return new global::Microsoft.UI.Xaml.Markup.XmlnsDefinition[0];
         }
     }
+
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler", "3.0.0.2604")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    internal sealed class XamlTypeInfoProvider
+    {
+        // WebView2 and XamlControlsResources come from the WinUI control library.
+        private readonly global::Microsoft.UI.Xaml.XamlTypeInfo.XamlControlsXamlMetaDataProvider _controlsProvider =
+            new global::Microsoft.UI.Xaml.XamlTypeInfo.XamlControlsXamlMetaDataProvider();
+
+        public global::Microsoft.UI.Xaml.Markup.IXamlType GetXamlTypeByType(global::System.Type type)
+        {
+            return _controlsProvider.GetXamlType(type);
+        }
+
+        public global::Microsoft.UI.Xaml.Markup.IXamlType GetXamlTypeByName(string typeName)
+        {
+            return _controlsProvider.GetXamlType(typeName);
+        }
+    }
 }
 namespace WinRT.classseat_appsVtableClasses
 {

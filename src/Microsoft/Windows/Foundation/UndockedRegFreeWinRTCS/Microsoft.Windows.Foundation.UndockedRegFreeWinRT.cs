@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 
 namespace Microsoft.Windows.Foundation.UndockedRegFreeWinRTCS;
 
@@ -11,4 +12,10 @@ internal class AutoInitialize
         Environment.SetEnvironmentVariable("MICROSOFT_WINDOWSAPPRUNTIME_BASE_DIRECTORY", AppContext.BaseDirectory);
         NativeMethods.WindowsAppRuntime_EnsureIsLoaded();
     }
+}
+
+internal static class NativeMethods
+{
+    [DllImport("Microsoft.WindowsAppRuntime.dll", ExactSpelling = true)]
+    internal static extern int WindowsAppRuntime_EnsureIsLoaded();
 }
