@@ -116,7 +116,8 @@ namespace classseat_apps
         {
             if (sender is not CoreWebView2 coreWebView ||
                 args.Response.StatusCode != 403 ||
-                !IsAppUri(args.Request.Uri))
+                !IsAppUri(args.Request.Uri) ||
+                !string.Equals(args.Request.Uri, _currentNavigationUri, StringComparison.OrdinalIgnoreCase))
             {
                 return;
             }
