@@ -1,8 +1,6 @@
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.Web.WebView2.Core;
-using ApplicationModel = Windows.ApplicationModel;
-using Storage = Windows.Storage;
 using WinRT.Interop;
 using System;
 using System.CodeDom.Compiler;
